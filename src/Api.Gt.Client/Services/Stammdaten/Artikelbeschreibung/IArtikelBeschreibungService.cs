@@ -1,0 +1,9 @@
+using Api.Core.Models.Stammdaten;
+
+namespace Api.Gt.Client.Services.Stammdaten.Artikelbeschreibung
+{
+    public interface IArtikelBeschreibungService
+    {
+        Task<BeschreibungsKatalog> LoadBeschreibungByIdAsync(int bknr);
+    }
+}

@@ -1,0 +1,7 @@
+namespace Api.Gt.Client.Services.Konfigurator.Cache
+{
+    public interface ICacheService
+    {
+        Task<bool> ClearCacheAsync();
+    }
+}
