@@ -2,6 +2,7 @@ using Api.Core.Models.Portal;
 using Api.Core.Models.RestRequests.Portal;
 using Api.Core.Models.RestResponse.Portal;
 using Api.Core.Models.Stammdaten;
+using Api.Core.Models.Usysteme;
 
 namespace Api.Gt.Client.Services.Portal
 {

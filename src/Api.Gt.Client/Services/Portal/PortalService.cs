@@ -1,5 +1,6 @@
 using System.Text.Json;
 using Api.Core.Models.Stammdaten;
+using Api.Core.Models.Usysteme;
 using System.Net.Http.Json;
 using Api.Gt.Client.Settings;
 using Api.Core.Models.Portal;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Api.Core.Models.RestResponse;
 using Api.Core.Models.Usysteme;
-using Duende.AccessTokenManagement.OpenIdConnect;
 
 namespace Api.Gt.Client.Services.Usysteme;
 

@@ -6,7 +6,6 @@ using Api.Core.Models.Modifikator.Dto.Artikel;
 using Api.Core.Models.Modifikator.Dto.Varianten;
 using Api.Core.Models.Modifikator.RestRequests;
 using Api.Core.Models.Modifikator.RestResponse;
-using Api.Gt.Client.Interfaces.Services.Modifikator;
 using Api.Gt.Client.Settings;
 using Duende.AccessTokenManagement;
 using Microsoft.Extensions.Logging;

@@ -1,0 +1,5 @@
+namespace Api.Gt.Client.Services.Preisliste;
+
+public interface IPreislistenDocumentService
+{
+}

@@ -1,0 +1,8 @@
+namespace Api.Core.Models.Konfigurator.v4.Dto;
+
+public class KonfiguratorOberflaecheDto
+{
+    public int Id { get; set; }
+    public int Typ { get; set; }
+    public string Bezeichnung { get; set; }
+}

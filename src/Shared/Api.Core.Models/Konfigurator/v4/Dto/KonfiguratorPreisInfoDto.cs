@@ -1,0 +1,7 @@
+namespace Api.Core.Models.Konfigurator.v4.Dto;
+
+public class KonfiguratorPreisInfoDto
+{
+    public int KundeId { get; set; }
+    public string Text { get; set; }
+}

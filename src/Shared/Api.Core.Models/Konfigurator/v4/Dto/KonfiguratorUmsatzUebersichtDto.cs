@@ -1,0 +1,7 @@
+namespace Api.Core.Models.Konfigurator.v4.Dto;
+
+public class KonfiguratorUmsatzUebersichtDto
+{
+    public int Kdnr { get; set; }
+    public decimal Umsatz { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Api.Core.Models.RestRequests;
+
+public class ArtikelRestRequest
+{
+    public string Artikelnummer { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Api.Core.Models.RestRequests;
+
+public class ArtikelSucheRestRequest
+{
+    public string Suchbegriff { get; set; }
+}

@@ -1,0 +1,7 @@
+namespace Api.Core.Models.RestRequests.BestellungShop;
+
+public class BestellungKonfigurator
+{
+    public int Kdnr { get; set; }
+    public string Bemerkung { get; set; }
+}

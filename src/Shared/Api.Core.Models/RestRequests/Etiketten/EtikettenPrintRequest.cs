@@ -1,0 +1,6 @@
+namespace Api.Core.Models.RestRequests.Etiketten;
+
+public class EtikettenPrintRequest
+{
+    public List<string> Artikelnummern { get; set; }
+}

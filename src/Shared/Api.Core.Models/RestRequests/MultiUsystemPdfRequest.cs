@@ -1,0 +1,6 @@
+namespace Api.Core.Models.RestRequests;
+
+public class MultiUsystemPdfRequest
+{
+    public List<UsystemPdfPreislisteRestRequest> Requests { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Api.Core.Models.RestRequests.Preisliste;
+
+public class FilterSearchRequest
+{
+    public string SearchValue { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Api.Core.Models.RestRequests.Stammaten;
+
+public class KalkulationExistsRestRequest
+{
+    public string Artikelnummer { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Api.Core.Models.RestRequests;
+
+public class StuecklistenRequest
+{
+    public string Artikelnummer { get; set; }
+}

@@ -1,0 +1,7 @@
+namespace Api.Core.Models.RestResponse;
+
+public class PhotokarteImageResponse
+{
+    public string FileName { get; set; }
+    public byte[] Image { get; set; }
+}

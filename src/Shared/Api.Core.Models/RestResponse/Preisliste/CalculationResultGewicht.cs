@@ -1,0 +1,6 @@
+namespace Api.Core.Models.RestResponse.Preisliste;
+
+public class CalculationResultGewicht
+{
+    public double Gewicht { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Api.Core.Models.RestResponse.Preisliste;
+
+public class SimpleCalculationResult
+{
+    public decimal Preis { get; set; }
+}

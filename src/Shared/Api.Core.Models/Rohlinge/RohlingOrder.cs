@@ -1,0 +1,7 @@
+namespace Api.Core.Models.Rohlinge;
+
+public class RohlingOrder
+{
+    public int Kdnr { get; set; }
+    public string Bemerkung { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Api.Core.Models.Wrapper;
+
+public class Result<T> : Result
+{
+    public T Data { get; set; }
+}
