@@ -69,7 +69,7 @@ public static class ServiceCollectionExtensions
         services.AddTransient<IPreislistenDocumentService, PreislistenDocumentService>();
 
         void Add<TService, TImplementation>() where TService : class where TImplementation : class, TService =>
-            services.AddHttpClient<TService, TImplementation>(client => client.BaseAddress = new Uri(settings.ServiceSettings.ServiceUrl))
+            services.AddHttpClient<TService, TImplementation>(typeof(TService).FullName!, client => client.BaseAddress = new Uri(settings.ServiceSettings.ServiceUrl))
                 .AddHttpMessageHandler<ApiGtAuthorizationMessageHandler>();
 
         Add<IArtikelService, ArtikelService>();
