@@ -23,6 +23,10 @@ public static class Answers
 
     public static Task<Answer> Get(this Task<Answer> task, string property) => task.Map(v => v[property]?.DeepClone());
 
+    /// <summary>The record of another collection whose property equals the value.</summary>
+    public static Task<Answer> In(this Task<Answer> task, Store store, string collection, string property) =>
+        task.Map(v => store.Get(collection, property, v));
+
     /// <summary>One property of every record, each value once.</summary>
     public static Task<Answer> Field(this Task<Answer> task, string property) =>
         task.Map(v => new JsonArray(v.AsArray().Select(r => Store.Text(r![property])).Distinct().Select(t => (JsonNode?)t).ToArray()));
