@@ -49,7 +49,7 @@ public class Store
             {
                 foreach (var (name, value) in owner) record[name] = value?.DeepClone();
                 if (keys.Length > 0 && (record[keys[0]] is null || Same(record[keys[0]], 0)))
-                    record[keys[0]] = list.Select(r => r[keys[0]]?.GetValue<long>() ?? 0).DefaultIfEmpty().Max() + 1;
+                    record[keys[0]] = list.Select(r => (long)Number(r[keys[0]])).DefaultIfEmpty().Max() + 1;
                 var existing = list.FirstOrDefault(r => keys.All(k => Same(r[k], record[k])));
                 if (existing is null) list.Add(existing = record);
                 else foreach (var (name, value) in record.ToList()) existing[name] = value?.DeepClone();
