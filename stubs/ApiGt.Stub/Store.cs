@@ -100,7 +100,8 @@ public class Store
     public async Task<Answer> RingPrice(HttpContext c)
     {
         var weight = await Weight(c);
-        var basis = Records("metallbasis").Single()["preis"];
+        JsonNode? basis;
+        lock (_collections) basis = Records("metallbasis").Single()["preis"]?.DeepClone();
         return weight with { Value = weight.Value is null ? null : new JsonObject { ["preis"] = Number(weight.Value["gewicht"]) * Number(basis) } };
     }
 
