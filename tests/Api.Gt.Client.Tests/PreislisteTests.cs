@@ -1,5 +1,7 @@
+using System.Globalization;
 using Api.Core.Models.Preisliste;
 using Api.Gt.Client.Services.Preisliste;
+using Api.Gt.Client.Services.Stammdaten.Farbzuschlaege;
 
 namespace Api.Gt.Client.Tests;
 
@@ -45,5 +47,24 @@ public class PreislisteTests(StandIn api)
         Assert.Equal(["Brillant", "Prinzess"], (await service.LoadAllStoneTypesAsync()).Select(t => t.Bezeichnung));
         Assert.True(await service.DeleteStoneAsync(3, 0.2));
         Assert.False(await service.DeleteStoneAsync(3, 0.2));
+    }
+
+    [Fact]
+    public async Task NumbersInTheUrl_GoOutWithAPointUnderGermanCulture()
+    {
+        var steine = api.Get<IPreislistenSteinService>();
+        await steine.SaveStoneAsync(new Stein { Type = 4, Carat = 0.25, Preis = 700 });
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            Assert.Equal(30, (await api.Get<IFarbzuschlagService>().LoadFarbZuschlagAsync(2, 6.5)).Zuschlag);
+            Assert.True(await steine.DeleteStoneAsync(4, 0.25));
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
+        Assert.Empty(await steine.LoadStonesByTypeAsync(4));
     }
 }

@@ -70,7 +70,7 @@ public class UsystemeTests(StandIn api)
         Assert.Equal(["U1", "U2"], (await service.LoadUsystemeFromKundeAsync(1001)).Select(u => u.Name));
         Assert.Equal("U2", Assert.Single(await service.LoadUsystemeFromKundeAsync(1001, 2)).Name);
         Assert.Equal(["Ringwerk", "Goldform"], (await service.LoadMitbewerberAsync(1)).Select(m => m.Name));
-        Assert.Equal([1001, 1003], (await service.LoadMitbewerberDataAsync(new MitbewerberRequest { Mand = 1, Kdnrs = [1001, 1003] })).Select(m => m.Kdnr));
+        Assert.Equal([(1001, 1), (1002, 2)], (await service.LoadMitbewerberDataAsync(new MitbewerberRequest { Mand = 1, Kdnrs = [1001, 1002] })).Select(m => (m.Kdnr, m.MitbewerberId)));
         Assert.Equal(["U1", "U2"], (await service.LoadUsystemUmsatzFromKundeAsync(new UsystemUmsatzRestRequest { Kdnr = 1001, Jahr = 2026 })).Select(u => u.Usystem));
         Assert.Equal("info@juwelier-meyer.de", (await service.LoadWebContactAsync(1001)).Email);
     }

@@ -65,7 +65,7 @@ namespace Api.Gt.Client.Services.Preisliste
         /// </summary>
         public async Task<bool> DeleteStoneAsync(int type, double carat)
         {
-            var response = await _client.DeleteAsync($"/api/v1/preisliste/steine/{type}/{carat}");
+            var response = await _client.DeleteAsync(FormattableString.Invariant($"/api/v1/preisliste/steine/{type}/{carat}"));
             return response.IsSuccessStatusCode;
         }
 

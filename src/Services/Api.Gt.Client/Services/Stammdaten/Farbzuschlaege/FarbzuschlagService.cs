@@ -19,7 +19,7 @@ public class FarbzuschlagService : IFarbzuschlagService
 
     public async Task<FarbZuschlag?> LoadFarbZuschlagAsync(int farbnr, double breite)
     {
-        return await _client.GetFromJsonAsync<FarbZuschlag>($"/api/v1/farbzuschlag/{farbnr}/{breite}");
+        return await _client.GetFromJsonAsync<FarbZuschlag>(FormattableString.Invariant($"/api/v1/farbzuschlag/{farbnr}/{breite}"));
     }
 
     public async Task<List<FarbZuschlag>?> LoadFarbZuschlaegeAsync(int farbnr)
