@@ -187,6 +187,9 @@ public class KonfiguratorTests(StandIn api)
         Assert.True(await service.SaveProfilformAsync(profilform));
         Assert.True(await service.CheckIfProfilformNameExistsAsync(12, "Flach gewölbt"));
         Assert.False(await service.CheckIfProfilformNameExistsAsync(12, "Rund"));
+        profilform.Name = "Flach #2";
+        Assert.True(await service.SaveProfilformAsync(profilform));
+        Assert.True(await service.CheckIfProfilformNameExistsAsync(12, "Flach #2"));
         Assert.Equal(profilform.Id, Assert.Single(await service.LoadProfilformenForKundeAsync(12)).Id);
         Assert.Equal(profilform.Id, Assert.Single(await service.LoadProfilformenSimpleForKundeAsync(12)).Id);
         Assert.True(await service.DeleteProfilformAsync(profilform.Id));

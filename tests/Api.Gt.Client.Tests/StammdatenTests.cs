@@ -116,6 +116,7 @@ public class StammdatenTests(StandIn api)
 
         Assert.Equal("Favoriten", Assert.Single(await service.GetKundenListsAsync(2001)).Name);
         Assert.Equal(1002, Assert.Single(await service.GetKundenListItemsAsync(liste.Id)).Kdnr);
+        Assert.Equal(liste.Id, Assert.Single(await service.GetKundenListItemsAsync(liste.Id)).ListId);
         Assert.True(await service.RemoveItemFromListAsync(item.Id));
         Assert.False(await service.RemoveItemFromListAsync(item.Id));
         Assert.True(await service.DeleteListAsync(liste.Id));

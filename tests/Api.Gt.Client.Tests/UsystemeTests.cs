@@ -21,6 +21,9 @@ public class UsystemeTests(StandIn api)
         Assert.Contains(await service.LoadUsystemNames(), u => u.Name == "U9");
         Assert.True(await service.DeleteUsystemAsync("U9"));
         Assert.False(await service.DeleteUsystemAsync("U9"));
+        await service.SaveUsystemAsync(new Usystem { Name = "Ring & Co #2", Bezeichnung = "Neu" });
+        Assert.Equal("Neu", (await service.LoadUsystemAsync("Ring & Co #2")).Bezeichnung);
+        Assert.True(await service.DeleteUsystemAsync("Ring & Co #2"));
         Assert.Equal(["U1", "U2"], (await service.LoadUsystemeAsync()).Select(u => u.Name));
     }
 

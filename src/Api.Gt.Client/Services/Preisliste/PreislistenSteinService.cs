@@ -52,6 +52,7 @@ namespace Api.Gt.Client.Services.Preisliste
                 "application/json");
 
             var response = await _client.PostAsync("/api/v1/preisliste/steine", content);
+            response.EnsureSuccessStatusCode();
             
             var stream = await response.Content.ReadAsStreamAsync();
             

@@ -114,6 +114,7 @@ namespace Api.Gt.Client.Services.Modifikator
             var json = JsonSerializer.Serialize(request);
             var content = new StringContent(json, Encoding.UTF8, "application/json");
             var response = await _client.PostAsync($"/api/v1/modifikator/artikel/create", content);
+            response.EnsureSuccessStatusCode();
 
             return await JsonSerializer.DeserializeAsync<CreateConfiArtikelRequest>(
                 await response.Content.ReadAsStreamAsync(),
@@ -154,6 +155,7 @@ namespace Api.Gt.Client.Services.Modifikator
             var json = JsonSerializer.Serialize(variante);
             var content = new StringContent(json, Encoding.UTF8, "application/json");
             var response = await _client.PostAsync($"/api/v1/modifikator/varianten", content);
+            response.EnsureSuccessStatusCode();
 
             return await JsonSerializer.DeserializeAsync<VarianteDto>(
                 await response.Content.ReadAsStreamAsync(),
@@ -182,6 +184,7 @@ namespace Api.Gt.Client.Services.Modifikator
             var json = JsonSerializer.Serialize(request);
             var content = new StringContent(json, Encoding.UTF8, "application/json");
             var response = await _client.PostAsync($"/api/v1/modifikator/artikel/import", content);
+            response.EnsureSuccessStatusCode();
 
             return await JsonSerializer.DeserializeAsync<ArtikelDto>(
                 await response.Content.ReadAsStreamAsync(),
@@ -209,6 +212,7 @@ namespace Api.Gt.Client.Services.Modifikator
             var content = new StringContent(json, Encoding.UTF8, "application/json");
 
             var response = await _client.PostAsync("/api/v1/modifikator/oberflaechenconfig", content);
+            response.EnsureSuccessStatusCode();
             return await JsonSerializer.DeserializeAsync<OberflaechenConfigDto>(
                 await response.Content.ReadAsStreamAsync(),
                 JsonSettings.Options);
@@ -223,6 +227,7 @@ namespace Api.Gt.Client.Services.Modifikator
             var content = new StringContent(json, Encoding.UTF8, "application/json");
 
             var response = await _client.PostAsync($"/api/v1/modifikator/artikel/scheiben/add", content);
+            response.EnsureSuccessStatusCode();
 
             return await System.Text.Json.JsonSerializer.DeserializeAsync<ArtikelScheibeDto>(
                 await response.Content.ReadAsStreamAsync(),
@@ -241,6 +246,7 @@ namespace Api.Gt.Client.Services.Modifikator
             var content = new StringContent(json, Encoding.UTF8, "application/json");
 
             var response = await _client.PutAsync($"/api/v1/modifikator/artikel/scheiben/save", content);
+            response.EnsureSuccessStatusCode();
 
             return await System.Text.Json.JsonSerializer.DeserializeAsync<ArtikelScheibeDto>(
                 await response.Content.ReadAsStreamAsync(),
@@ -253,6 +259,7 @@ namespace Api.Gt.Client.Services.Modifikator
             var content = new StringContent(json, Encoding.UTF8, "application/json");
 
             var response = await _client.PostAsync($"/api/v1/modifikator/variante/scheiben/add", content);
+            response.EnsureSuccessStatusCode();
 
             return await System.Text.Json.JsonSerializer.DeserializeAsync<VariantScheibeDto>(
                 await response.Content.ReadAsStreamAsync(),
@@ -265,6 +272,7 @@ namespace Api.Gt.Client.Services.Modifikator
             var content = new StringContent(json, Encoding.UTF8, "application/json");
 
             var response = await _client.PutAsync($"/api/v1/modifikator/variante/scheiben/save", content);
+            response.EnsureSuccessStatusCode();
 
             return await JsonSerializer.DeserializeAsync<VariantScheibeDto>(
                 await response.Content.ReadAsStreamAsync(),
@@ -285,6 +293,7 @@ namespace Api.Gt.Client.Services.Modifikator
             var content = new StringContent(json, Encoding.UTF8, "application/json");
 
             var response = await _client.PostAsync($"/api/v1/modifikator/artikel/fassungen/add", content);
+            response.EnsureSuccessStatusCode();
 
             return await System.Text.Json.JsonSerializer.DeserializeAsync<ArtikelFassungDto>(
                 await response.Content.ReadAsStreamAsync(),
@@ -303,6 +312,7 @@ namespace Api.Gt.Client.Services.Modifikator
             var content = new StringContent(json, Encoding.UTF8, "application/json");
 
             var response = await _client.PutAsync($"/api/v1/modifikator/artikel/fassungen/save", content);
+            response.EnsureSuccessStatusCode();
             return await JsonSerializer.DeserializeAsync<ArtikelFassungDto>(
                 await response.Content.ReadAsStreamAsync(),
                 JsonSettings.Options);
@@ -314,6 +324,7 @@ namespace Api.Gt.Client.Services.Modifikator
             var content = new StringContent(json, Encoding.UTF8, "application/json");
 
             var response = await _client.PostAsync($"/api/v1/modifikator/artikel/fassungen/stein/add", content);
+            response.EnsureSuccessStatusCode();
 
             return await JsonSerializer.DeserializeAsync<ArtikelSteinDto>(
                 await response.Content.ReadAsStreamAsync(),
@@ -326,6 +337,7 @@ namespace Api.Gt.Client.Services.Modifikator
             var content = new StringContent(json, Encoding.UTF8, "application/json");
 
             var response = await _client.PutAsync($"/api/v1/modifikator/artikel/fassungen/stein/save", content);
+            response.EnsureSuccessStatusCode();
 
             return await JsonSerializer.DeserializeAsync<ArtikelSteinDto>(
                 await response.Content.ReadAsStreamAsync(),
@@ -344,6 +356,7 @@ namespace Api.Gt.Client.Services.Modifikator
             var content = new StringContent(json, Encoding.UTF8, "application/json");
 
             var response = await _client.PostAsync($"/api/v1/modifikator/variante/fassungen/add", content);
+            response.EnsureSuccessStatusCode();
 
             return await System.Text.Json.JsonSerializer.DeserializeAsync<VariantFassungDto>(
                 await response.Content.ReadAsStreamAsync(),
@@ -362,6 +375,7 @@ namespace Api.Gt.Client.Services.Modifikator
             var content = new StringContent(json, Encoding.UTF8, "application/json");
 
             var response = await _client.PutAsync($"/api/v1/modifikator/variante/fassungen/save", content);
+            response.EnsureSuccessStatusCode();
 
             return await JsonSerializer.DeserializeAsync<VariantFassungDto>(
                 await response.Content.ReadAsStreamAsync(),
@@ -374,6 +388,7 @@ namespace Api.Gt.Client.Services.Modifikator
             var content = new StringContent(json, Encoding.UTF8, "application/json");
 
             var response = await _client.PostAsync($"/api/v1/modifikator/variante/fassungen/stein/add", content);
+            response.EnsureSuccessStatusCode();
 
             return await JsonSerializer.DeserializeAsync<VariantSteinDto>(
                 await response.Content.ReadAsStreamAsync(),
@@ -386,6 +401,7 @@ namespace Api.Gt.Client.Services.Modifikator
             var content = new StringContent(json, Encoding.UTF8, "application/json");
 
             var response = await _client.PutAsync($"/api/v1/modifikator/variante/fassungen/stein/save", content);
+            response.EnsureSuccessStatusCode();
 
             return await JsonSerializer.DeserializeAsync<VariantSteinDto>(
                 await response.Content.ReadAsStreamAsync(),
@@ -407,6 +423,7 @@ namespace Api.Gt.Client.Services.Modifikator
             var content = new StringContent(json, Encoding.UTF8, "application/json");
 
             var response = await _client.PostAsync($"/api/v1/modifikator/artikel/kerben/add", content);
+            response.EnsureSuccessStatusCode();
 
             return await System.Text.Json.JsonSerializer.DeserializeAsync<ArtikelKerbeDto>(
                 await response.Content.ReadAsStreamAsync(),
@@ -419,6 +436,7 @@ namespace Api.Gt.Client.Services.Modifikator
             var content = new StringContent(json, Encoding.UTF8, "application/json");
 
             var response = await _client.PutAsync($"/api/v1/modifikator/artikel/kerben/save", content);
+            response.EnsureSuccessStatusCode();
 
             return await JsonSerializer.DeserializeAsync<ArtikelKerbeDto>(
                 await response.Content.ReadAsStreamAsync(),
@@ -437,6 +455,7 @@ namespace Api.Gt.Client.Services.Modifikator
             var content = new StringContent(json, Encoding.UTF8, "application/json");
 
             var response = await _client.PostAsync($"/api/v1/modifikator/variante/kerben/add", content);
+            response.EnsureSuccessStatusCode();
 
             return await System.Text.Json.JsonSerializer.DeserializeAsync<VariantKerbeDto>(
                 await response.Content.ReadAsStreamAsync(),
@@ -449,6 +468,7 @@ namespace Api.Gt.Client.Services.Modifikator
             var content = new StringContent(json, Encoding.UTF8, "application/json");
 
             var response = await _client.PutAsync($"/api/v1/modifikator/variante/kerben/save", content);
+            response.EnsureSuccessStatusCode();
 
             return await JsonSerializer.DeserializeAsync<VariantKerbeDto>(
                 await response.Content.ReadAsStreamAsync(),
@@ -477,6 +497,7 @@ namespace Api.Gt.Client.Services.Modifikator
             var content = new StringContent(json, Encoding.UTF8, "application/json");
 
             var response = await _client.PostAsync($"/api/v1/modifikator/files/add/{artikelId}", content);
+            response.EnsureSuccessStatusCode();
 
             return await JsonSerializer.DeserializeAsync<FileDto>(
                 await response.Content.ReadAsStreamAsync(),
@@ -489,6 +510,7 @@ namespace Api.Gt.Client.Services.Modifikator
             var content = new StringContent(json, Encoding.UTF8, "application/json");
 
             var response = await _client.PostAsync($"/api/v1/modifikator/variant/files/add/{variantid}", content);
+            response.EnsureSuccessStatusCode();
 
             return await JsonSerializer.DeserializeAsync<FileDto>(
                 await response.Content.ReadAsStreamAsync(),
@@ -511,6 +533,7 @@ namespace Api.Gt.Client.Services.Modifikator
             var content = new StringContent(json, Encoding.UTF8, "application/json");
 
             var response = await _client.PostAsync($"/api/v1/modifikator/artikel/renderfiles/add/{artikelid}", content);
+            response.EnsureSuccessStatusCode();
 
             return await JsonSerializer.DeserializeAsync<ArtikelRenderFileModelDto>(
                 await response.Content.ReadAsStreamAsync(),
@@ -537,6 +560,7 @@ namespace Api.Gt.Client.Services.Modifikator
             var content = new StringContent(json, Encoding.UTF8, "application/json");
 
             var response = await _client.PostAsync($"/api/v1/groupedprofiles/groups/create", content);
+            response.EnsureSuccessStatusCode();
             return await JsonSerializer.DeserializeAsync<ProfileGroupDto>(
                 await response.Content.ReadAsStreamAsync(),
                 JsonSettings.Options);
@@ -559,6 +583,7 @@ namespace Api.Gt.Client.Services.Modifikator
             var content = new StringContent(json, Encoding.UTF8, "application/json");
 
             var response = await _client.PostAsync($"/api/v1/groupedprofiles/groupitem/save", content);
+            response.EnsureSuccessStatusCode();
             return await JsonSerializer.DeserializeAsync<ProfileGroupItemDto>(
                 await response.Content.ReadAsStreamAsync(),
                 JsonSettings.Options);
@@ -576,6 +601,7 @@ namespace Api.Gt.Client.Services.Modifikator
             var content = new StringContent(json, Encoding.UTF8, "application/json");
 
             var response = await _client.PostAsync($"/api/v1/groupedprofiles/groups/exist", content);
+            response.EnsureSuccessStatusCode();
             return await JsonSerializer.DeserializeAsync<bool>(
                 await response.Content.ReadAsStreamAsync(),
                 JsonSettings.Options);
@@ -595,6 +621,7 @@ namespace Api.Gt.Client.Services.Modifikator
             var content = new StringContent(json, Encoding.UTF8, "application/json");
 
             var response = await _client.PostAsync($"/api/v1/modifikator/facon", content);
+            response.EnsureSuccessStatusCode();
             return await JsonSerializer.DeserializeAsync<VariantFaconDto>(
                 await response.Content.ReadAsStreamAsync(),
                 JsonSettings.Options);   

@@ -38,7 +38,7 @@ public class ProfilformService : IProfilformService
 
     public async Task<bool> CheckIfProfilformNameExistsAsync(int kundeid, string name)
     {
-        return (await _client.GetFromJsonAsync<Result<bool>>($"/api/v4/konfigurator/kunde/profilformen/exists/{kundeid}/{name}")).Data;
+        return (await _client.GetFromJsonAsync<Result<bool>>($"/api/v4/konfigurator/kunde/profilformen/exists/{kundeid}/{Uri.EscapeDataString(name)}")).Data;
     }
 
     public async Task<bool> SaveProfilformAsync(KonfiguratorProfilFormDto profilForm)

@@ -23,6 +23,6 @@ public class UsystemDataService : IUsystemDataService
 
     public async Task<List<UsystemData>> LoadAllAsync(string name)
     {
-        return await _client.GetFromJsonAsync<List<UsystemData>>($"/api/v1/usysteme/data/{name}");
+        return await _client.GetFromJsonAsync<List<UsystemData>>($"/api/v1/usysteme/data/{Uri.EscapeDataString(name)}");
     }
 }

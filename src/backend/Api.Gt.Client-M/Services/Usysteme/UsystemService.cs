@@ -32,7 +32,7 @@ public class UsystemService : IUsystemService
 
     public async Task<Usystem> LoadUsystemAsync(string name)
     {
-        return await _client.GetFromJsonAsync<Usystem>($"/api/v1/usystem/{name}");
+        return await _client.GetFromJsonAsync<Usystem>($"/api/v1/usystem/{Uri.EscapeDataString(name)}");
         
     }
 
@@ -58,7 +58,7 @@ public class UsystemService : IUsystemService
 
     public async Task<bool> DeleteUsystemAsync(string name)
     {
-        var response = await _client.DeleteAsync($"/api/v1/usystem?name={name}");
+        var response = await _client.DeleteAsync($"/api/v1/usystem?name={Uri.EscapeDataString(name)}");
 
         return response.IsSuccessStatusCode;
     }

@@ -26,6 +26,7 @@ public class CalculationDataService : ICalculationDataService
     {
         StringContent content = new StringContent(JsonSerializer.Serialize(request), Encoding.UTF8, "application/json");
         HttpResponseMessage result = await _client.PostAsync($"/api/v1/calculation/exists", content);
+        result.EnsureSuccessStatusCode();
         return await JsonSerializer.DeserializeAsync<bool>(await result.Content.ReadAsStreamAsync(), options: JsonSettings.Options);
     }
 
@@ -33,6 +34,7 @@ public class CalculationDataService : ICalculationDataService
     {
         StringContent content = new StringContent(JsonSerializer.Serialize(request), Encoding.UTF8, "application/json");
         HttpResponseMessage result = await _client.PostAsync($"/api/v1/calculation/legierung/exists", content);
+        result.EnsureSuccessStatusCode();
         return await JsonSerializer.DeserializeAsync<bool>(await result.Content.ReadAsStreamAsync(), options: JsonSettings.Options);
     }
 

@@ -56,9 +56,9 @@ public class DebitorenListenService : IDebitorenListenService
         return await _client.GetFromJsonAsync<List<KundenListe>>($"/api/v1/debitorenlisten/{kdnr}");
     }
 
-    public async Task<List<KundenListe>?> GetKundenListItemsAsync(int listId)
+    public async Task<List<KundenListeItem>?> GetKundenListItemsAsync(int listId)
     {
-        return await _client.GetFromJsonAsync<List<KundenListe>>($"/api/v1/debitorenlisten/items/{listId}");
+        return await _client.GetFromJsonAsync<List<KundenListeItem>>($"/api/v1/debitorenlisten/items/{listId}");
     }
 
     public async Task<bool> RemoveItemFromListAsync(int id)

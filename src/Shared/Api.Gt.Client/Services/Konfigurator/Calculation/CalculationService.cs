@@ -28,6 +28,7 @@ namespace Api.Gt.Client.Services.Konfigurator.Calculation
                     "application/json");
 
             var response = await _client.PostAsync($"/api/v4/konfigurator/calculation", jsonContent);
+            response.EnsureSuccessStatusCode();
             return await JsonSerializer.DeserializeAsync<SimpleCalculationResult>(
                                  await response.Content.ReadAsStreamAsync(), JsonSettings.Options);
 
