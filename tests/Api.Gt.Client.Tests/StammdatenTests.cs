@@ -115,8 +115,9 @@ public class StammdatenTests(StandIn api)
         var item = await service.AddListItemToListAsync(new KundenListeItem { ListId = liste.Id, Kdnr = 1002 });
 
         Assert.Equal("Favoriten", Assert.Single(await service.GetKundenListsAsync(2001)).Name);
-        Assert.Equal(1002, Assert.Single(await service.GetKundenListItemsAsync(liste.Id)).Kdnr);
-        Assert.Equal(liste.Id, Assert.Single(await service.GetKundenListItemsAsync(liste.Id)).ListId);
+        var listItem = Assert.Single(await service.GetKundenListItemsAsync(liste.Id));
+        Assert.Equal(1002, listItem.Kdnr);
+        Assert.Equal(liste.Id, listItem.ListId);
         Assert.True(await service.RemoveItemFromListAsync(item.Id));
         Assert.False(await service.RemoveItemFromListAsync(item.Id));
         Assert.True(await service.DeleteListAsync(liste.Id));
